@@ -8,11 +8,8 @@
 using System;
 using System.Collections.Generic;
 using global::Il2CppInterop.Runtime;
-using global::Il2CppInterop.Runtime.Attributes;
 using global::Il2CppInterop.Runtime.InteropTypes.Arrays;
 using global::Il2CppInterop.Runtime.Runtime;
-
-using UnityEngine.Rendering;
 
 namespace UnityEngine.ProBuilder
 {
@@ -58,7 +55,17 @@ namespace UnityEngine.ProBuilder
             return Il2CppObjectPool.Get<Il2CppStructArray<Vector3>>(resultPointer);
         }
 
-        
+        /// <summary>
+        /// Finds the native class once and resolves the handles that the members above use; the
+        /// other handles stay zero.
+        /// </summary>
+        static VertexPositioning()
+        {
+            IntPtr classPointer = IL2CPP.GetIl2CppClass("Unity.ProBuilder.dll", "UnityEngine.ProBuilder", "VertexPositioning");
+            NativeFieldInfoPtr_s_CoincidentVertices = IL2CPP.GetIl2CppField(classPointer, "s_CoincidentVertices");
+            NativeMethodInfoPtr_VerticesInWorldSpace_Public_Static_Il2CppStructArray_1_Vector3_ProBuilderMesh_0 = IL2CPP.GetIl2CppMethod(classPointer, false, "VerticesInWorldSpace", "UnityEngine.Vector3[]", "UnityEngine.ProBuilder.ProBuilderMesh");
+        }
+
         /// <summary>
         /// These handles identify the native field and methods that the members above pass to the
         /// runtime.
