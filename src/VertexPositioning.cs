@@ -26,7 +26,7 @@ namespace UnityEngine.ProBuilder
                 // The runtime copies the field's object pointer into the local through its
                 // address, so the local holds the list's native pointer, or zero if the field is
                 // unset.
-                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_s_CoincidentVertices, (void*)(&objectPointer));
+                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_s_CoincidentVertices, &objectPointer);
                 if (objectPointer == IntPtr.Zero)
                     return null;
                 return Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.List<int>>(objectPointer);
