@@ -43,27 +43,25 @@ public static class VertexPositioning
         IntPtr exception;
         // The native invoke takes an array of argument pointers, so the one mesh argument is
         // placed in a single stack slot.
-        IntPtr* ptr = stackalloc IntPtr[1];
-        *ptr = IL2CPP.Il2CppObjectBaseToPtr(mesh);
-        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_VerticesInWorldSpace_Public_Static_Il2CppStructArray_1_Vector3_ProBuilderMesh_0, IntPtr.Zero, (void**)ptr, out exception);
+        IntPtr* arguments = stackalloc IntPtr[1];
+        *arguments = IL2CPP.Il2CppObjectBaseToPtr(mesh);
+        IntPtr resultPointer = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_VerticesInWorldSpace_Public_Static_Il2CppStructArray_1_Vector3_ProBuilderMesh_0, IntPtr.Zero, (void**)arguments, out exception);
         // Any managed exception raised on the native side is rethrown here before the result
         // pointer is used.
         Il2CppException.RaiseExceptionIfNecessary(exception);
-        IntPtr intPtr2 = intPtr;
         // A zero pointer maps to null; otherwise the pool returns a wrapper over the native
         // Vector3 array rather than a copied managed array.
-        return (intPtr == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppStructArray<Vector3>>(intPtr2);
+        return (resultPointer == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppStructArray<Vector3>>(resultPointer);
     }
 
     public static unsafe Il2CppSystem.Collections.Generic.List<int> s_CoincidentVertices {
         get
         {
-            IntPtr value;
+            IntPtr objectPointer;
             // Static field values are copied out through a pointer, so the raw object pointer is
             // read into a local first.
-            IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_s_CoincidentVertices, (void*)(&value));
-            IntPtr intPtr = value;
-            return (value == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.List<int>>(intPtr);
+            IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_s_CoincidentVertices, &objectPointer);
+            return (objectPointer == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.List<int>>(objectPointer);
         }
         set
         {
